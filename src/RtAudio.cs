@@ -1,0 +1,211 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+namespace RtAudioNet {
+    public partial class RtAudio : RtError, IDisposable
+    {
+        public enum Api : int
+        {
+            UNSPECIFIED = 0,
+            LINUX_ALSA = 1,
+            LINUX_OSS = 2,
+            UNIX_JACK = 3,
+            MACOSX_CORE = 4,
+            WINDOWS_ASIO = 5,
+            WINDOWS_DS = 6,
+            RTAUDIO_DUMMY = 7
+        }
+
+        /// <summary>
+        /// Default state describes a device not yet probed: no channels, no formats, not default
+        /// for input or output.
+        /// </summary>
+        public class DeviceInfo
+        {
+            public DeviceInfo()
+            {
+                probed = false;
+                outputChannels = 0;
+                inputChannels = 0;
+                duplexChannels = 0;
+                isDefaultOutput = false;
+                isDefaultInput = false;
+                nativeFormats = 0;
+            }
+
+            public bool probed;
+            public string name;
+            public uint outputChannels;
+            public uint inputChannels;
+            public uint duplexChannels;
+            public bool isDefaultOutput;
+            public bool isDefaultInput;
+            public List<uint> sampleRates;
+            public int nativeFormats;
+        }
+
+        /// <summary>
+        /// All fields start at zero, so an unset instance targets device 0 with no channels.
+        /// </summary>
+        public class StreamParameters
+        {
+            public StreamParameters()
+            {
+                deviceId = 0;
+                nChannels = 0;
+                firstChannel = 0;
+            }
+
+            public uint deviceId;
+            public uint nChannels;
+            public uint firstChannel;
+        }
+
+        /// <summary>
+        /// Zero flags, buffers and priority leave those choices to the native library.
+        /// </summary>
+        public class StreamOptions
+        {
+            public StreamOptions()
+            {
+                flags = 0;
+                numberOfBuffers = 0;
+                priority = 0;
+            }
+
+            public int flags;
+            public uint numberOfBuffers;
+            public string streamName;
+            public int priority;
+        }
+
+        public RtAudioNetCallback _callback;
+
+        public object userData;
+
+        /// <summary>
+        /// Owned native engine; null when allocation failed or before initialize runs.
+        /// </summary>
+        protected unsafe global::RtAudio* _rtaudio;
+
+        /// <summary>
+        /// Runs the native destructor before freeing the block, the same order C++ delete uses; a
+        /// null pointer is skipped. The pointer is not cleared, so a second call would free the
+        /// same block again.
+        /// </summary>
+        private unsafe void destroy()
+        {
+            global::RtAudio* rtaudio = _rtaudio;
+            if (rtaudio != null)
+            {
+                NativeMethods.destructRtAudio(rtaudio);
+                NativeMethods.delete((void*)rtaudio);
+            }
+        }
+
+        /// <summary>
+        /// Overload with no user data; forwards null for it.
+        /// </summary>
+        public void openStream(StreamParameters outputParameters, StreamParameters inputParameters, RtAudioNet.RtAudioFormat format, uint	sampleRate, [In] [Out] uint bufferFrames, RtAudioNetCallback callback, StreamOptions	options)
+        {
+            this.openStream(outputParameters, inputParameters, format, sampleRate, bufferFrames, callback, null, options);
+        }
+
+        /// <summary>
+        /// Overload with default StreamOptions, so flags, buffers and priority are all zero.
+        /// </summary>
+        public void openStream(StreamParameters outputParameters, StreamParameters inputParameters, RtAudioNet.RtAudioFormat format, uint	sampleRate, [In] [Out] uint bufferFrames, RtAudioNetCallback callback, object userData)
+        {
+            this.openStream(outputParameters, inputParameters, format, sampleRate, bufferFrames, callback, userData, new RtAudio.StreamOptions());
+        }
+
+        /// <summary>
+        /// Overload with neither user data nor options.
+        /// </summary>
+        public void openStream(StreamParameters outputParameters, StreamParameters inputParameters, RtAudioNet.RtAudioFormat format, uint	sampleRate, [In] [Out] uint bufferFrames, RtAudioNetCallback callback)
+        {
+            this.openStream(outputParameters, inputParameters, format, sampleRate, bufferFrames, callback, null, new StreamOptions());
+        }
+
+        /// <summary>
+        /// Turns warnings on.
+        /// </summary>
+        public void showWarnings()
+        {
+            this.showWarnings(true);
+        }
+
+        /// <summary>
+        /// Allocates with the C runtime operator new and then constructs in place, as C++ new does.
+        /// When allocation returns null, _rtaudio is left null and no constructor runs.
+        /// </summary>
+        protected unsafe void initialize(Api api)
+        {
+            global::RtAudio* rtaudio1;
+            // The four-byte size must match the native RtAudio object, which holds a single
+            // pointer on a 32-bit build.
+            global::RtAudio* rtaudio = (global::RtAudio*)NativeMethods.@new(4u);
+            if (rtaudio != null)
+            {
+                rtaudio1 = NativeMethods.constructRtAudio(rtaudio, (global::RtAudio.Api)api);
+            }
+            else
+            {
+                rtaudio1 = null;
+            }
+            this._rtaudio = rtaudio1;
+        }
+
+        /// <summary>
+        /// Returns null for null input, so that direction of the stream is left out. Otherwise the
+        /// caller owns a 12-byte native block that must be freed with delete.
+        /// </summary>
+        protected unsafe global::RtAudio.StreamParameters* convertManagedToUnmanaged(StreamParameters _params)
+        {
+            global::RtAudio.StreamParameters* result;
+            if (_params != null)
+            {
+                // Twelve bytes hold three 32-bit fields at offsets 0, 4 and 8: deviceId,
+                // nChannels, firstChannel.
+                global::RtAudio.StreamParameters* @params = (global::RtAudio.StreamParameters*)NativeMethods.@new(12u);
+                if (@params != null)
+                {
+                    *(int*)@params = 0;
+                    *(int*)((byte*)@params + 4) = 0;
+                    *(int*)((byte*)@params + 8) = 0;
+                }
+                *(int*)@params = unchecked((int)_params.deviceId);
+                *(int*)((byte*)@params + 4) =
+                    unchecked((int)(_params.nChannels));
+                *(int*)((byte*)@params + 8) =
+                    unchecked((int)(_params.firstChannel));
+                result = @params;
+            }
+            else
+            {
+                result = null;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Only explicit disposal frees the native engine; this class defines no finalizer that
+        /// would do so.
+        /// </summary>
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                this.destroy();
+            }
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            // Calls SuppressFinalize so that a finalizer in a derived type does not run after the
+            // native engine has been freed.
+            GC.SuppressFinalize(this);
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+namespace RtAudioNet {
+    /// <summary>
+    /// Raised when the audio driver reports a failure; catch RtAudioException to handle it along
+    /// with the others.
+    /// </summary>
+    public class RtAudioDriverErrorException : RtAudioException
+    {
+        public RtAudioDriverErrorException(
+            string message,
+            Exception innerException)
+            :
+            base(
+                message,
+                innerException)
+        {
+            return;
+        }
+        public RtAudioDriverErrorException(string message)
+            :
+            base(
+                message)
+        {
+            return;
+        }
+        public RtAudioDriverErrorException()
+        {
+            return;
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+namespace RtAudioNet {
+    /// <summary>
+    /// Raised when a stream or call parameter is rejected; a subtype of RtAudioException, so
+    /// general handlers catch it.
+    /// </summary>
+    public class RtAudioInvalidParameterException : RtAudioException
+    {
+        public RtAudioInvalidParameterException(
+            string message,
+            Exception innerException)
+            :
+            base(
+                message,
+                innerException)
+        {
+            return;
+        }
+        public RtAudioInvalidParameterException(string message)
+            :
+            base(
+                message)
+        {
+            return;
+        }
+        public RtAudioInvalidParameterException()
+        {
+            return;
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+namespace RtAudioNet {
+    /// <summary>
+    /// Raised when memory allocation fails; catch RtAudioException to handle it with the other
+    /// errors.
+    /// </summary>
+    public class RtAudioMemoryErrorException : RtAudioException
+    {
+        public RtAudioMemoryErrorException(string message, Exception innerException)
+            :
+            base(
+                message,
+                innerException)
+        {
+            return;
+        }
+        public RtAudioMemoryErrorException(string message)
+            :
+            base(
+                message)
+        {
+            return;
+        }
+        public RtAudioMemoryErrorException()
+        {
+            return;
+        }
+    }
+}
