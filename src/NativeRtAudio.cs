@@ -29,4 +29,15 @@ public struct RtAudio
         public uint firstChannel;
     }
 
+    /// <summary>
+    /// The native stream options block. The real library's streamName is a std::string, which
+    /// managed code can't build; here it is a NUL-terminated char*.
+    /// </summary>
+    public unsafe struct StreamOptions
+    {
+        public int flags;
+        public uint numberOfBuffers;
+        public sbyte* streamName;
+        public int priority;
+    }
 }

@@ -79,9 +79,36 @@ namespace RtAudioNet {
             public int priority;
         }
 
+        /// <summary>
+        /// Creates the engine on the native library's default API.
+        /// </summary>
+        public RtAudio()
+        {
+            this.initialize(Api.UNSPECIFIED);
+        }
+
+        /// <summary>
+        /// Creates the engine on the given API.
+        /// </summary>
+        public RtAudio(Api api)
+        {
+            this.initialize(api);
+        }
+
         public RtAudioNetCallback _callback;
 
         public object userData;
+
+        /// <summary>
+        /// Hands on the native callbacks of every engine; static, so native code can always reach it.
+        /// </summary>
+        private static readonly NativeMethods.RtAudioCallback nativeCallback = RtAudio.invokeCallback;
+
+        /// <summary>
+        /// Lets the native user data find this instance; held from the first openStream until
+        /// destroy, while the engine can call back.
+        /// </summary>
+        private GCHandle _handle;
 
         /// <summary>
         /// Owned native engine; null when allocation failed or before initialize runs.
@@ -90,8 +117,7 @@ namespace RtAudioNet {
 
         /// <summary>
         /// Runs the native destructor before freeing the block, the same order C++ delete uses; a
-        /// null pointer is skipped. The pointer is not cleared, so a second call would free the
-        /// same block again.
+        /// null pointer is skipped. The pointer is cleared, so a second call does nothing.
         /// </summary>
         private unsafe void destroy()
         {
@@ -100,6 +126,46 @@ namespace RtAudioNet {
             {
                 NativeMethods.destructRtAudio(rtaudio);
                 NativeMethods.delete((void*)rtaudio);
+                this._rtaudio = null;
+            }
+            if (this._handle.IsAllocated)
+            {
+                this._handle.Free();
+            }
+        }
+
+        /// <summary>
+        /// Finds the instance from the native user data and passes the buffers on to its callback,
+        /// with the managed user data.
+        /// </summary>
+        private static int invokeCallback(IntPtr outputBuffer, IntPtr inputBuffer, uint nFrames, double streamTime, uint status, IntPtr userData)
+        {
+            RtAudio rtaudio = (RtAudio)GCHandle.FromIntPtr(userData).Target;
+            return rtaudio._callback(outputBuffer, inputBuffer, nFrames, streamTime, status, rtaudio.userData);
+        }
+
+        /// <summary>
+        /// Null parameters leave that direction out. Every native block made here is freed before
+        /// returning: the native library keeps copies.
+        /// </summary>
+        public unsafe void openStream(StreamParameters outputParameters, StreamParameters inputParameters, RtAudioNet.RtAudioFormat format, uint	sampleRate, [In] [Out] uint bufferFrames, RtAudioNetCallback callback, object userData, StreamOptions	options)
+        {
+            this._callback = callback;
+            this.userData = userData;
+            if (!this._handle.IsAllocated)
+            {
+                this._handle = GCHandle.Alloc(this);
+            }
+            global::RtAudio.StreamParameters* output = this.convertManagedToUnmanaged(outputParameters);
+            global::RtAudio.StreamParameters* input = this.convertManagedToUnmanaged(inputParameters);
+            global::RtAudio.StreamOptions* nativeOptions = this.convertManagedToUnmanaged(options);
+            NativeMethods.openStream(this._rtaudio, output, input, (uint)format, sampleRate, &bufferFrames, nativeCallback, (void*)GCHandle.ToIntPtr(this._handle), nativeOptions);
+            NativeMethods.delete((void*)output);
+            NativeMethods.delete((void*)input);
+            if (nativeOptions != null)
+            {
+                Marshal.FreeHGlobal((IntPtr)nativeOptions->streamName);
+                NativeMethods.delete((void*)nativeOptions);
             }
         }
 
@@ -136,15 +202,23 @@ namespace RtAudioNet {
         }
 
         /// <summary>
+        /// Turns the native library's warnings on or off; its errors are reported either way.
+        /// </summary>
+        public unsafe void showWarnings([MarshalAs(UnmanagedType.U1)] bool value)
+        {
+            NativeMethods.showWarnings(this._rtaudio, value);
+        }
+
+        /// <summary>
         /// Allocates with the C runtime operator new and then constructs in place, as C++ new does.
         /// When allocation returns null, _rtaudio is left null and no constructor runs.
         /// </summary>
         protected unsafe void initialize(Api api)
         {
             global::RtAudio* rtaudio1;
-            // The four-byte size must match the native RtAudio object, which holds a single
-            // pointer on a 32-bit build.
-            global::RtAudio* rtaudio = (global::RtAudio*)NativeMethods.@new(4u);
+            // The size must match the native RtAudio object, which holds a single pointer: four
+            // bytes on a 32-bit build, eight on a 64-bit one.
+            global::RtAudio* rtaudio = (global::RtAudio*)NativeMethods.@new((uint)sizeof(void*));
             if (rtaudio != null)
             {
                 rtaudio1 = NativeMethods.constructRtAudio(rtaudio, (global::RtAudio.Api)api);
@@ -184,6 +258,24 @@ namespace RtAudioNet {
             else
             {
                 result = null;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Returns null for null input, so the native defaults apply. Otherwise the caller owns the
+        /// native block, to be freed with delete, and its streamName, to be freed with FreeHGlobal.
+        /// </summary>
+        protected unsafe global::RtAudio.StreamOptions* convertManagedToUnmanaged(StreamOptions options)
+        {
+            global::RtAudio.StreamOptions* result = null;
+            if (options != null)
+            {
+                result = (global::RtAudio.StreamOptions*)NativeMethods.@new((uint)sizeof(global::RtAudio.StreamOptions));
+                result->flags = options.flags;
+                result->numberOfBuffers = options.numberOfBuffers;
+                result->streamName = (sbyte*)Marshal.StringToHGlobalAnsi(options.streamName);
+                result->priority = options.priority;
             }
             return result;
         }

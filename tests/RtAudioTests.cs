@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using RtAudioNet;
+using Xunit;
+
+namespace RtAudioNet.Tests {
+    /// <summary>
+    /// The jobs run through RtAudio as a caller uses it, on the stand-in in stubs/. One class, so
+    /// the tests run one at a time: the device step plays every open stream.
+    /// </summary>
+    public class RtAudioTests
+    {
+        [DllImport("rtaudiod", EntryPoint="rtaudio_step")]
+        private static extern int step();
+
+        private static RtAudio.StreamParameters stereo()
+        {
+            RtAudio.StreamParameters parameters = new RtAudio.StreamParameters();
+            parameters.nChannels = 2;
+            return parameters;
+        }
+
+        [Fact]
+        public void OutputStreamIsCalledBackEachStepUntilTheCallbackReturnsNonZero()
+        {
+            List<double> times = new List<double>();
+            RtAudio.StreamOptions options = new RtAudio.StreamOptions();
+            options.streamName = "output";
+            using (RtAudio audio = new RtAudio(RtAudio.Api.RTAUDIO_DUMMY))
+            {
+                audio.openStream(stereo(), null, RtAudioFormat.RTAUDIO_FLOAT32, 44100, 256, (output, input, nFrames, streamTime, status, userData) =>
+                {
+                    Assert.NotEqual(IntPtr.Zero, output);
+                    Assert.Equal(IntPtr.Zero, input);
+                    Assert.Equal(256u, nFrames);
+                    Assert.Equal("user data", userData);
+                    times.Add(streamTime);
+                    return times.Count == 3 ? 1 : 0;
+                }, "user data", options);
+                Assert.Equal(new[] { 1, 1, 1, 0 }, new[] { step(), step(), step(), step() });
+            }
+            Assert.Equal(new[] { 0, 256 / 44100.0, 512 / 44100.0 }, times);
+        }
+
+        [Fact]
+        public void RefusedAndDisposedStreamsAreNeverCalledBack()
+        {
+            int calls = 0;
+            RtAudioNetCallback callback = (output, input, nFrames, streamTime, status, userData) => ++calls;
+            using (RtAudio audio = new RtAudio())
+            {
+                audio.openStream(new RtAudio.StreamParameters(), null, RtAudioFormat.RTAUDIO_SINT16, 44100, 256, callback);
+                Assert.Equal(0, step());
+            }
+            using (RtAudio audio = new RtAudio())
+            {
+                audio.openStream(stereo(), stereo(), RtAudioFormat.RTAUDIO_SINT16, 44100, 256, callback);
+                audio.Dispose();
+            }
+            Assert.Equal(0, step());
+            Assert.Equal(0, calls);
+        }
+    }
+}
