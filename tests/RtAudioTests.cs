@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Runtime.InteropServices;
 using RtAudioNet;
 using Xunit;
@@ -13,6 +14,12 @@ namespace RtAudioNet.Tests {
     {
         [DllImport("rtaudiod", EntryPoint="rtaudio_step")]
         private static extern int step();
+
+        [DllImport("libc")]
+        private static extern int dup(int fd);
+
+        [DllImport("libc")]
+        private static extern int dup2(int fd, int target);
 
         private static RtAudio.StreamParameters stereo()
         {
@@ -60,6 +67,35 @@ namespace RtAudioNet.Tests {
             }
             Assert.Equal(0, step());
             Assert.Equal(0, calls);
+        }
+
+        /// <summary>
+        /// Opens a stream that leaves its size to the device, which the stand-in warns of, and
+        /// returns what the native code wrote to file descriptor 2 meanwhile.
+        /// </summary>
+        private static string openWithDeviceFrames(Action<RtAudio> setWarnings)
+        {
+            string path = Path.GetTempFileName();
+            using (RtAudio audio = new RtAudio())
+            using (FileStream file = File.OpenWrite(path))
+            {
+                setWarnings(audio);
+                int stderr = dup(2);
+                dup2((int)file.SafeFileHandle.DangerousGetHandle(), 2);
+                audio.openStream(stereo(), null, RtAudioFormat.RTAUDIO_FLOAT32, 44100, 0, (output, input, nFrames, streamTime, status, userData) => 0);
+                dup2(stderr, 2);
+            }
+            string text = File.ReadAllText(path);
+            File.Delete(path);
+            return text;
+        }
+
+        [Fact]
+        public void WarningsReachStandardErrorOnlyWhileTurnedOn()
+        {
+            Assert.Contains("bufferFrames", openWithDeviceFrames(audio => { }));
+            Assert.Equal("", openWithDeviceFrames(audio => audio.showWarnings(false)));
+            Assert.Contains("bufferFrames", openWithDeviceFrames(audio => { audio.showWarnings(false); audio.showWarnings(); }));
         }
     }
 }
