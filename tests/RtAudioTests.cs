@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
-using RtAudioNet;
 using Xunit;
 
 namespace RtAudioNet.Tests {
@@ -20,6 +19,9 @@ namespace RtAudioNet.Tests {
 
         [DllImport("libc")]
         private static extern int dup2(int fd, int target);
+
+        [DllImport("libc")]
+        private static extern int close(int fd);
 
         private static RtAudio.StreamParameters stereo()
         {
@@ -84,6 +86,7 @@ namespace RtAudioNet.Tests {
                 dup2((int)file.SafeFileHandle.DangerousGetHandle(), 2);
                 audio.openStream(stereo(), null, RtAudioFormat.RTAUDIO_FLOAT32, 44100, 0, (output, input, nFrames, streamTime, status, userData) => 0);
                 dup2(stderr, 2);
+                close(stderr);
             }
             string text = File.ReadAllText(path);
             File.Delete(path);
