@@ -14,18 +14,15 @@ namespace RtAudioNet {
                 message,
                 innerException)
         {
-            return;
         }
         public RtAudioDriverErrorException(string message)
             :
             base(
                 message)
         {
-            return;
         }
         public RtAudioDriverErrorException()
         {
-            return;
         }
     }
 }

@@ -12,18 +12,15 @@ namespace RtAudioNet {
                 message,
                 innerException)
         {
-            return;
         }
         public RtAudioException(string message)
             :
             base(
                 message)
         {
-            return;
         }
         public RtAudioException()
         {
-            return;
         }
     }
 }

@@ -13,18 +13,15 @@ namespace RtAudioNet {
                 message,
                 innerException)
         {
-            return;
         }
         public RtAudioInvalidDeviceException(string message)
             :
             base(
                 message)
         {
-            return;
         }
         public RtAudioInvalidDeviceException()
         {
-            return;
         }
     }
 }

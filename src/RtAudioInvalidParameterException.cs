@@ -14,18 +14,15 @@ namespace RtAudioNet {
                 message,
                 innerException)
         {
-            return;
         }
         public RtAudioInvalidParameterException(string message)
             :
             base(
                 message)
         {
-            return;
         }
         public RtAudioInvalidParameterException()
         {
-            return;
         }
     }
 }

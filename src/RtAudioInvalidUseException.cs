@@ -11,18 +11,15 @@ namespace RtAudioNet {
                 message,
                 innerException)
         {
-            return;
         }
         public RtAudioInvalidUseException(string message)
             :
             base(
                 message)
         {
-            return;
         }
         public RtAudioInvalidUseException()
         {
-            return;
         }
     }
 }

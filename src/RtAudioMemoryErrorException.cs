@@ -12,18 +12,15 @@ namespace RtAudioNet {
                 message,
                 innerException)
         {
-            return;
         }
         public RtAudioMemoryErrorException(string message)
             :
             base(
                 message)
         {
-            return;
         }
         public RtAudioMemoryErrorException()
         {
-            return;
         }
     }
 }

@@ -13,7 +13,6 @@ namespace RtAudioNet {
                 message,
                 innerException)
         {
-            return;
         }
         public RtAudioNoDevicesFoundException(
             string message)
@@ -21,11 +20,9 @@ namespace RtAudioNet {
             base(
                 message)
         {
-            return;
         }
         public RtAudioNoDevicesFoundException()
         {
-            return;
         }
     }
 }

@@ -14,18 +14,15 @@ namespace RtAudioNet {
                 message,
                 innerException)
         {
-            return;
         }
         public RtAudioSystemErrorException(string message)
             :
             base(
                 message)
         {
-            return;
         }
         public RtAudioSystemErrorException()
         {
-            return;
         }
     }
 }

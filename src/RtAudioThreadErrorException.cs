@@ -14,18 +14,15 @@ namespace RtAudioNet {
                 message,
                 innerException)
         {
-            return;
         }
         public RtAudioThreadErrorException(string message)
             :
             base(
                 message)
         {
-            return;
         }
         public RtAudioThreadErrorException()
         {
-            return;
         }
     }
 }
