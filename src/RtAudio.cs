@@ -215,19 +215,14 @@ namespace RtAudioNet {
         /// </summary>
         protected unsafe void initialize(Api api)
         {
-            global::RtAudio* rtaudio1;
             // The size must match the native RtAudio object, which holds a single pointer: four
             // bytes on a 32-bit build, eight on a 64-bit one.
             global::RtAudio* rtaudio = (global::RtAudio*)NativeMethods.@new((uint)sizeof(void*));
             if (rtaudio != null)
             {
-                rtaudio1 = NativeMethods.constructRtAudio(rtaudio, (global::RtAudio.Api)api);
+                rtaudio = NativeMethods.constructRtAudio(rtaudio, (global::RtAudio.Api)api);
             }
-            else
-            {
-                rtaudio1 = null;
-            }
-            this._rtaudio = rtaudio1;
+            this._rtaudio = rtaudio;
         }
 
         /// <summary>
