@@ -125,7 +125,7 @@ namespace RtAudioNet {
             if (rtaudio != null)
             {
                 NativeMethods.destructRtAudio(rtaudio);
-                NativeMethods.delete((void*)rtaudio);
+                NativeMethods.delete(rtaudio);
                 this._rtaudio = null;
             }
             if (this._handle.IsAllocated)
@@ -160,12 +160,12 @@ namespace RtAudioNet {
             global::RtAudio.StreamParameters* input = this.convertManagedToUnmanaged(inputParameters);
             global::RtAudio.StreamOptions* nativeOptions = this.convertManagedToUnmanaged(options);
             NativeMethods.openStream(this._rtaudio, output, input, (uint)format, sampleRate, &bufferFrames, nativeCallback, (void*)GCHandle.ToIntPtr(this._handle), nativeOptions);
-            NativeMethods.delete((void*)output);
-            NativeMethods.delete((void*)input);
+            NativeMethods.delete(output);
+            NativeMethods.delete(input);
             if (nativeOptions != null)
             {
                 Marshal.FreeHGlobal((IntPtr)nativeOptions->streamName);
-                NativeMethods.delete((void*)nativeOptions);
+                NativeMethods.delete(nativeOptions);
             }
         }
 
@@ -236,18 +236,16 @@ namespace RtAudioNet {
             {
                 // Twelve bytes hold three 32-bit fields at offsets 0, 4 and 8: deviceId,
                 // nChannels, firstChannel.
-                global::RtAudio.StreamParameters* @params = (global::RtAudio.StreamParameters*)NativeMethods.@new(12u);
+                global::RtAudio.StreamParameters* @params = (global::RtAudio.StreamParameters*)NativeMethods.@new((uint)sizeof(global::RtAudio.StreamParameters));
                 if (@params != null)
                 {
-                    *(int*)@params = 0;
-                    *(int*)((byte*)@params + 4) = 0;
-                    *(int*)((byte*)@params + 8) = 0;
+                    @params->deviceId = 0;
+                    @params->nChannels = 0;
+                    @params->firstChannel = 0;
                 }
-                *(int*)@params = unchecked((int)_params.deviceId);
-                *(int*)((byte*)@params + 4) =
-                    unchecked((int)(_params.nChannels));
-                *(int*)((byte*)@params + 8) =
-                    unchecked((int)(_params.firstChannel));
+                @params->deviceId = _params.deviceId;
+                @params->nChannels = _params.nChannels;
+                @params->firstChannel = _params.firstChannel;
                 result = @params;
             }
             else
