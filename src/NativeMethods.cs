@@ -15,10 +15,10 @@ namespace RtAudioNet
         [DllImport("msvcr100", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, EntryPoint="??3@YAXPAX@Z", ExactSpelling=true)]
         public unsafe static extern void delete(void* pV);
         /// <summary>
-        /// The C runtime's global operator new; ui is a byte count.
+        /// The C runtime's global operator new; size is a byte count.
         /// </summary>
         [DllImport("msvcr100", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, EntryPoint="??2@YAPAXI@Z", ExactSpelling=true)]
-        public unsafe static extern void* @new(uint ui);
+        public unsafe static extern void* @new(uint size);
         /// <summary>
         /// The RtAudio constructor runs with thiscall on memory the caller has already allocated,
         /// and returns that same pointer.
