@@ -148,7 +148,7 @@ namespace RtAudioNet {
         /// Null parameters leave that direction out. Every native block made here is freed before
         /// returning: the native library keeps copies.
         /// </summary>
-        public unsafe void openStream(StreamParameters outputParameters, StreamParameters inputParameters, RtAudioNet.RtAudioFormat format, uint	sampleRate, [In] [Out] uint bufferFrames, RtAudioNetCallback callback, object userData, StreamOptions	options)
+        public unsafe void openStream(StreamParameters outputParameters, StreamParameters inputParameters, RtAudioFormat format, uint sampleRate, uint bufferFrames, RtAudioNetCallback callback, object userData, StreamOptions options)
         {
             this._callback = callback;
             this.userData = userData;
@@ -172,7 +172,7 @@ namespace RtAudioNet {
         /// <summary>
         /// Overload with no user data; forwards null for it.
         /// </summary>
-        public void openStream(StreamParameters outputParameters, StreamParameters inputParameters, RtAudioNet.RtAudioFormat format, uint	sampleRate, [In] [Out] uint bufferFrames, RtAudioNetCallback callback, StreamOptions	options)
+        public void openStream(StreamParameters outputParameters, StreamParameters inputParameters, RtAudioFormat format, uint sampleRate, uint bufferFrames, RtAudioNetCallback callback, StreamOptions options)
         {
             this.openStream(outputParameters, inputParameters, format, sampleRate, bufferFrames, callback, null, options);
         }
@@ -180,15 +180,15 @@ namespace RtAudioNet {
         /// <summary>
         /// Overload with default StreamOptions, so flags, buffers and priority are all zero.
         /// </summary>
-        public void openStream(StreamParameters outputParameters, StreamParameters inputParameters, RtAudioNet.RtAudioFormat format, uint	sampleRate, [In] [Out] uint bufferFrames, RtAudioNetCallback callback, object userData)
+        public void openStream(StreamParameters outputParameters, StreamParameters inputParameters, RtAudioFormat format, uint sampleRate, uint bufferFrames, RtAudioNetCallback callback, object userData)
         {
-            this.openStream(outputParameters, inputParameters, format, sampleRate, bufferFrames, callback, userData, new RtAudio.StreamOptions());
+            this.openStream(outputParameters, inputParameters, format, sampleRate, bufferFrames, callback, userData, new StreamOptions());
         }
 
         /// <summary>
         /// Overload with neither user data nor options.
         /// </summary>
-        public void openStream(StreamParameters outputParameters, StreamParameters inputParameters, RtAudioNet.RtAudioFormat format, uint	sampleRate, [In] [Out] uint bufferFrames, RtAudioNetCallback callback)
+        public void openStream(StreamParameters outputParameters, StreamParameters inputParameters, RtAudioFormat format, uint sampleRate, uint bufferFrames, RtAudioNetCallback callback)
         {
             this.openStream(outputParameters, inputParameters, format, sampleRate, bufferFrames, callback, null, new StreamOptions());
         }
@@ -204,7 +204,7 @@ namespace RtAudioNet {
         /// <summary>
         /// Turns the native library's warnings on or off; its errors are reported either way.
         /// </summary>
-        public unsafe void showWarnings([MarshalAs(UnmanagedType.U1)] bool value)
+        public unsafe void showWarnings(bool value)
         {
             NativeMethods.showWarnings(this._rtaudio, value);
         }
@@ -277,7 +277,7 @@ namespace RtAudioNet {
         /// Only explicit disposal frees the native engine; this class defines no finalizer that
         /// would do so.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose(bool disposing)
         {
             if (disposing)
             {
